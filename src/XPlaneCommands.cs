@@ -199,7 +199,7 @@ namespace XPlaneConnect
         MagnetosMagnetosBoth7 = 156,
         MagnetosMagnetosBoth8 = 157,
         /// <summary>
-        /// EnginesIgnition Down n is 157 + n and Up n is 165 + n.
+        /// IgnitionIgnitionDown n is 157 + n and IgnitionIgnitionUp n is 165 + n.
         /// </summary>
         IgnitionIgnitionDown1 = 158,
         IgnitionIgnitionDown2 = 159,
@@ -1401,7 +1401,7 @@ namespace XPlaneConnect
         /// <summary>
         /// The monitor members run ComAuto, Com1, Com2, Nav1, Nav2, Adf1, Adf2, Dme, Mkr. The Off
         /// and On blocks below keep that order, so each Off member is its plain twin plus 11 and
-        /// each On member is plus 20. RadiosMonitorAudioMkr 1253 gives Off 1264 and On 1273.
+        /// each On member is plus 20. AudioPanelMonitorAudioMkr 1253 gives Off 1264 and On 1273.
         /// </summary>
         AudioPanelTransmitAudioCom1 = 1243,
         AudioPanelTransmitAudioCom2 = 1244,
